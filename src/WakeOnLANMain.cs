@@ -1,4 +1,5 @@
 using System;
+using System.Configuration;
 using System.Net.Sockets;
 using System.Net;
 using System.Text;
@@ -114,14 +115,14 @@ namespace WakeOnLAN
         /// <summary>
         /// Builds and sends a magic packet: 6 bytes of 0xFF, then the 6-byte address repeated 16
         /// times, so 6 + 16*6 = 102 bytes, hence 17 * 6. The mac array must hold at least 6 bytes,
-        /// and the packet goes once to the limited broadcast address.
+        /// and the packet goes once to the address in the BroadcastAddress setting.
         /// </summary>
         private static void WakeOnLan(byte[] mac)
         {
             UdpClient udpClient = new UdpClient();
 
-            // Connect to the broadcast address, vi Port 0
-            udpClient.Connect(IPAddress.Broadcast, 0);
+            // Connect to the broadcast address from the settings, vi Port 0
+            udpClient.Connect(IPAddress.Parse(ConfigurationManager.AppSettings["BroadcastAddress"]), 0);
 
             // Create the WOL packet
             byte[] packet = new byte[17 * 6];
