@@ -119,29 +119,31 @@ namespace WakeOnLAN
         /// </summary>
         private static void WakeOnLan(byte[] mac)
         {
-            UdpClient udpClient = new UdpClient();
-
-            // Connect to the broadcast address from the settings, vi Port 0
-            udpClient.Connect(IPAddress.Parse(ConfigurationManager.AppSettings["BroadcastAddress"]), 0);
-
-            // Create the WOL packet
-            byte[] packet = new byte[17 * 6];
-            for(int i = 0; i<6; i++)
+            // Disposing the client closes its socket, also when Connect or Send throws
+            using (UdpClient udpClient = new UdpClient())
             {
-                packet[i] = 0xFF;
-            }
+                // Connect to the broadcast address from the settings, vi Port 0
+                udpClient.Connect(IPAddress.Parse(ConfigurationManager.AppSettings["BroadcastAddress"]), 0);
 
-            // The loop starts at 1 because block 0 holds the 0xFF prefix. Copy i lands at offset
-            // i*6, so copy 16 ends at byte 101, the last index.
-            for (int i = 1; i <= 16; i++)
-            {
-                for (int j = 0; j < 6; j++)
+                // Create the WOL packet
+                byte[] packet = new byte[17 * 6];
+                for(int i = 0; i<6; i++)
                 {
-                    packet[i * 6 + j] = mac[j];
+                    packet[i] = 0xFF;
                 }
-            }
 
-            udpClient.Send(packet, packet.Length);
+                // The loop starts at 1 because block 0 holds the 0xFF prefix. Copy i lands at offset
+                // i*6, so copy 16 ends at byte 101, the last index.
+                for (int i = 1; i <= 16; i++)
+                {
+                    for (int j = 0; j < 6; j++)
+                    {
+                        packet[i * 6 + j] = mac[j];
+                    }
+                }
+
+                udpClient.Send(packet, packet.Length);
+            }
         }
         // Convert a string to a byte-Array
         private byte[] StringToByteArray(string str)
